@@ -1,0 +1,25 @@
+using System.Xml.Serialization;
+using Utility.Helpers;
+
+namespace Utility.Model
+{
+    public class SelectFenceModel
+    {
+        private TimeFenceRow[] timeFenceRows;
+
+        /// <summary>
+        /// The array may be null when no time windows are set.
+        /// </summary>
+        public TimeFenceRow[] TimeFenceRows
+        {
+             get
+            {
+                return timeFenceRows;
+            }
+            set
+            {
+                timeFenceRows = value;
+            }
+        }
+    }
+}
