@@ -1,5 +1,3 @@
-using Utility.EnrollmentDetails;
-
 namespace Utility.Model
 {
     public class IDModel : ModelBase

@@ -1,5 +1,4 @@
 using Utility.Enums;
-using Utility.SessionConfiguration;
 
 namespace Utility.Model
 {

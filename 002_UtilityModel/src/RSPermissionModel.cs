@@ -1,4 +1,3 @@
-using Utility.Common;
 using Utility.Enums;
 
 namespace Utility.Model

@@ -1,4 +1,3 @@
-using Utility.Helpers;
 
 namespace Utility.Model
 {

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using Utility.Helpers;
 
 namespace Utility.Model
 {

@@ -1,6 +1,4 @@
 using System.ServiceModel;
-using Utility.Common;
-using Utility.Helpers;
 
 namespace Utility.Model
 {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.ServiceModel;
-using Utility.Common;
-using Utility.Helpers;
 
 namespace Utility.Model
 {
