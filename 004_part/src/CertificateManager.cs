@@ -108,7 +108,7 @@ public sealed class CertificateManager
             // Each serial is quoted, and embedded single quotes are doubled.
             var serialsToDelete = string.Join(",", serials.Select(x => $"'{x?.Replace("'", "''")}'"));
 
-            ExecuteQueryForUpdate(string.Format("DELETE FROM {0}", serialsToDelete), null, null);
+            ExecuteQueryForUpdate(string.Format("DELETE FROM TableCertData WHERE CertDataSerial IN ({0})", serialsToDelete), null, null);
         }
     }
 
@@ -125,7 +125,7 @@ public sealed class CertificateManager
 
     private static void InsertCertificatesInDB(string serialNumber, string storeLocation, bool scep, string guid)
     {
-        var whereColumns = new string[] { "CertDataSerial", "CertDataStoreLocation", "Scep", "GUID" };
+        var whereColumns = new string[] { "CertDataSerial", "CertDataStoreLocation", "scep", "GUID" };
         var whereValues = new string[] { serialNumber, storeLocation, scep.ToString(), guid };
 
         ExecuteQueryForUpdate(@"INSERT INTO  main.TableCertData 
