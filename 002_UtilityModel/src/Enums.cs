@@ -70,7 +70,8 @@ namespace Utility.Enums
     /// </summary>
     public enum JobName
     {
-        MTD_ANALYTICS_SYNC
+        MTD_ANALYTICS_SYNC,
+        STATUS_UPDATE
     }
 
     /// <summary>
