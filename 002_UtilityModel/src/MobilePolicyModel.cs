@@ -152,13 +152,13 @@ namespace Utility.Model
         {
             get
             {
-                // The limit text is parsed with the current culture, so the decimal separator
-                // depends on machine settings. Unparsable text becomes 0 before conversion.
+                // The limit text is parsed with the invariant culture, so the decimal separator
+                // is a dot whatever the machine's settings. Unparsable text becomes 0 before conversion.
                 var warningLimit = 0d;
                 long warnLimit = 0;
                 if (!string.IsNullOrWhiteSpace(WarningLimit))
                 {
-                    double.TryParse(WarningLimit, out warningLimit);
+                    double.TryParse(WarningLimit, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out warningLimit);
                     // Type 2 is converted as megabytes and type 3 as gigabytes. Any other type,
                     // including -1 and 0, returns 0 bytes.
                     if (WarningLimitTypeProp == 2)
@@ -178,13 +178,13 @@ namespace Utility.Model
         {
             get
             {
-                // Same conversion as WarningLimitProp: culture-dependent parse, with 2 as MB, 3 as
+                // Same conversion as WarningLimitProp: invariant-culture parse, with 2 as MB, 3 as
                 // GB and 0 bytes for any other type.
                 var thresholdLimit = 0d;
                 long thresLimit = 0;
                 if (!string.IsNullOrWhiteSpace(ThresholdLimit))
                 {
-                    double.TryParse(ThresholdLimit, out thresholdLimit);
+                    double.TryParse(ThresholdLimit, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out thresholdLimit);
                     if (ThresholdLimitTypeProp == 2)
                     {
                         return UtilityClass.ConvertToBytes(thresholdLimit, Enums.DataUnit.MB);

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Xml.Serialization;
 using Utility.Model;
@@ -29,6 +30,23 @@ namespace NixService.Tests
             Assert.Equal(2147483648L, policy.MobilePolicy.ThresholdLimitProp);
             Assert.Equal(1, policy.MobilePolicy.DataUsageCycleProp);
             Assert.Equal(15, policy.MobilePolicy.DataUsageCycleDayProp);
+        }
+
+        [Fact]
+        public void DataUsageLimitsReadTheDotAsDecimalSeparatorOnACommaCulture()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var mobile = new MobilePolicyModel { WarningLimit = "1.5", WarningLimitType = "2", ThresholdLimit = "0.5", ThresholdLimitType = "3" };
+                Assert.Equal(1572864L, mobile.WarningLimitProp);
+                Assert.Equal(536870912L, mobile.ThresholdLimitProp);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
