@@ -25,10 +25,16 @@ namespace Utility.Enums
     }
 
     /// <summary>
-    /// Security of a Wi-Fi network.
+    /// Security of a Wi-Fi network, named as the authentication of a WLAN profile.
     /// </summary>
     public enum WifiSecurityType
     {
+        OPEN,
+        SHARED,
+        WPA,
+        WPAPSK,
+        WPA2,
+        WPA2PSK
     }
 
     /// <summary>

@@ -15,6 +15,13 @@ namespace Utility.Model
         private bool hiddenNetwork;
 
         /// <summary>
+        /// The XML serializer creates each WifiDetail entry through this constructor.
+        /// </summary>
+        public WifiConfigurationModel()
+        {
+        }
+
+        /// <summary>
         /// Parameter order differs from the field order: the password comes before the security
         /// type. Positional callers must match the order shown.
         /// </summary>

@@ -50,6 +50,20 @@ namespace NixService.Tests
         }
 
         [Fact]
+        public void WifiDetailsReadEachWifiDetailEntry()
+        {
+            var wifi = Read<WifiModel>(
+                "<WifiDetails><WifiDetail><SSID>Office</SSID><UserName>ann</UserName><SecurityType>WPA2PSK</SecurityType><AutoConnect>true</AutoConnect></WifiDetail>" +
+                "<WifiDetail><SSID>Lab</SSID><HiddenNetwork>true</HiddenNetwork></WifiDetail></WifiDetails>");
+
+            Assert.Equal(2, wifi.wifiSettingsModel.Count);
+            Assert.Equal("ann", wifi.wifiSettingsModel[0].UserName);
+            Assert.Equal(Utility.Enums.WifiSecurityType.WPA2PSK, wifi.wifiSettingsModel[0].SecurityType);
+            Assert.True(wifi.wifiSettingsModel[0].AutoConnect);
+            Assert.True(wifi.wifiSettingsModel[1].HiddenNetwork);
+        }
+
+        [Fact]
         public void DataUsagePolicyRulesForOtherTypesCustomCycleAndMissingElements()
         {
             var empty = Read<DataUsagePolicyModel>("<DataUsagePolicy />");
