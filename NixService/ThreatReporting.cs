@@ -91,16 +91,16 @@ public sealed class ThreatReporting
     public static void SubmitThreatReport(string lastJobEndTime)
     {
         string jobXml;
-        string xMLData;
+        string threatEventsJson;
         string duration;
         string jobData;
         // Reading the events also moves the stored sync time forward, even if no job ends up being
         // queued.
-        xMLData = GetThreatEventLogsJson();
+        threatEventsJson = GetThreatEventLogsJson();
         duration = GetDefenderDuration();
         jobData = StringTable.gf(-1554579749) + lastJobEndTime;
         JobInfo job;
-        jobXml = ResponseBuilder.arz(AgentState.aoo.DeviceID, xMLData, jobData, duration);
+        jobXml = ResponseBuilder.arz(AgentState.aoo.DeviceID, threatEventsJson, jobData, duration);
         if (!string.IsNullOrWhiteSpace(jobXml))
         {
             job = new JobInfo
@@ -148,9 +148,9 @@ public sealed class ThreatReporting
     {
         MTDAnalyticsModel threatEvent;
         List<MTDAnalyticsModel> analyticsData = new List<MTDAnalyticsModel>();
-        System.Management.ManagementScope srk = new ManagementScope("root\\Microsoft\\Windows\\Defender");
+        ManagementScope scope = new ManagementScope("root\\Microsoft\\Windows\\Defender");
         ObjectQuery query = new SelectQuery("MSFT_MpThreatDetection");
-        using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(srk, query))
+        using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query))
         {
             foreach (ManagementObject wmiEvent in searcher.Get())
             {
@@ -175,8 +175,8 @@ public sealed class ThreatReporting
                     // Sortable "yyyy-MM-dd HH:mm:ss" format, so ordering the strings matches
                     // ordering by time.
                     threatEvent.lastchangedtime = lastchangedtime.ToString("yyyy-MM-dd HH:mm:ss");
-                    int sev = Convert.ToInt32(GetManagementObjectPropertyValue(wmiEvent["ThreatStatusID"], false));
-                    threatEvent.threatstatus = ((Utility.Enums.ThreatStatus)sev).ToString();
+                    int statusId = Convert.ToInt32(GetManagementObjectPropertyValue(wmiEvent["ThreatStatusID"], false));
+                    threatEvent.threatstatus = ((ThreatStatus)statusId).ToString();
                     analyticsData.Add(threatEvent);
                 }
                 catch (Exception)
@@ -229,16 +229,14 @@ public sealed class ThreatReporting
     /// </summary>
     private static IEnumerable<MTDAnalyticsModel> FilterThreatEventsFromIncompleteScanJobs(IEnumerable<MTDAnalyticsModel> analyticsData)
     {
-        ManagementObject threatProperties;
         IEnumerable<MTDAnalyticsModel> mtdResourcesData;
         List<MTDAnalyticsModel> onlyResources = new List<MTDAnalyticsModel>();
-        System.Management.ManagementScope srk = new ManagementScope("root\\Microsoft\\Windows\\Defender");
+        ManagementScope scope = new ManagementScope("root\\Microsoft\\Windows\\Defender");
         ObjectQuery query = new SelectQuery("MSFT_MpThreat");
-        using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(srk, query))
+        using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query))
         {
-            foreach (ManagementObject wmiEvent in searcher.Get())
+            foreach (ManagementObject threatProperties in searcher.Get())
             {
-                threatProperties = (ManagementObject)wmiEvent;
                 try
                 {
                     object id = threatProperties.GetPropertyValue("ThreatID");
@@ -251,14 +249,13 @@ public sealed class ThreatReporting
                         x.appname = GetManagementObjectPropertyValue(threatname, false);
                         int sev = Convert.ToInt32(GetManagementObjectPropertyValue(threatProperties.GetPropertyValue("SeverityID"), false));
                         x.appcategory = GetAppCategory(sev);
-                        object threatcat = threatProperties.GetPropertyValue("CategoryID");
                         int threatcatId = Convert.ToInt32(GetManagementObjectPropertyValue(threatProperties.GetPropertyValue("CategoryID"), false));
                         x.threatname = ((ThreatCategoryType)threatcatId).ToString();
-                        object ts = threatProperties.GetPropertyValue("IsActive");
-                        bool istsActive = false;
-                        bool.TryParse(GetManagementObjectPropertyValue(ts, false), out istsActive);
+                        object isActiveValue = threatProperties.GetPropertyValue("IsActive");
+                        bool isActive = false;
+                        bool.TryParse(GetManagementObjectPropertyValue(isActiveValue, false), out isActive);
                         // When IsActive parses as true, the status is set to "REMOVED".
-                        if (istsActive)
+                        if (isActive)
                         {
                             x.threatstatus = "REMOVED";
                         }
@@ -339,7 +336,7 @@ public sealed class ThreatReporting
         }
         else if (isDateConv)
         {
-            valueString = ManagementDateTimeConverter.ToDmtfDateTime(DateTime.MinValue).ToString();
+            valueString = ManagementDateTimeConverter.ToDmtfDateTime(DateTime.MinValue);
         }
         return valueString;
     }
@@ -377,7 +374,7 @@ public sealed class ThreatReporting
         {
             // The reader callback returns a sentinel text when no row exists; any exception leaves
             // the result null.
-            lastTime = ExecuteQuery($"SELECT LastSyncTime from TableDataSyncInfo WHERE  CustomerId = @CustomerId AND DeviceId = @DeviceId", new[] { "CustomerId", "DeviceId" }, new[] { AgentState.aoo.CustomerID, AgentState.aoo.DeviceID }, lastSyncTime => GetLastsyncTimeData(lastSyncTime)).ToString();
+            lastTime = ExecuteQuery($"SELECT LastSyncTime from TableDataSyncInfo WHERE  CustomerId = @CustomerId AND DeviceId = @DeviceId", new[] { "CustomerId", "DeviceId" }, new[] { AgentState.aoo.CustomerID, AgentState.aoo.DeviceID }, reader => GetLastsyncTimeData(reader)).ToString();
         }
         catch (Exception ex)
         {
