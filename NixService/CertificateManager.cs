@@ -17,12 +17,12 @@ public sealed class CertificateManager
 {
     public static void ProcessCertificates(CertificateType certificateType, string[] whereColumns, string[] whereValues)
     {
-        string whereClause = GetSelectQuery(certificateType);
-        if (!string.IsNullOrWhiteSpace(whereClause))
+        string selectQuery = GetSelectQuery(certificateType);
+        if (!string.IsNullOrWhiteSpace(selectQuery))
         {
             // The query is built from the profile type; the where values must hold CustomerId and
             // DeviceId, in that order.
-            List<CertificateModel> certificates = ExecuteQuery(whereClause, whereColumns, whereValues, source => GetCertificateModels(source)) as List<CertificateModel>;
+            List<CertificateModel> certificates = ExecuteQuery(selectQuery, whereColumns, whereValues, source => GetCertificateModels(source)) as List<CertificateModel>;
 
             if (certificates != null && certificates.Count > 0)
             {
@@ -53,21 +53,21 @@ public sealed class CertificateManager
     /// </summary>
     private static string GetSelectQuery(CertificateType certificateType)
     {
-        string whereClause = string.Empty;
+        string selectQuery = string.Empty;
         switch (certificateType)
         {
             case CertificateType.WIFI:
-                whereClause = "SELECT WIFICertSerial,WIFIClientCertStoreLocation FROM TableWifiProfileInfo WHERE CustomerId = @CustomerId AND DeviceId = @DeviceId AND IsConfigError = false AND IsDeleted = false";
+                selectQuery = "SELECT WIFICertSerial,WIFIClientCertStoreLocation FROM TableWifiProfileInfo WHERE CustomerId = @CustomerId AND DeviceId = @DeviceId AND IsConfigError = false AND IsDeleted = false";
                 break;
             case CertificateType.EXCHANGE:
-                whereClause = "SELECT EAS_CertSerial,EASClientCertStoreLocation FROM TableExchangeProfile WHERE CustomerId = @CustomerId AND DeviceId = @DeviceId AND IsConfigError = false AND IsDeleted = false";
+                selectQuery = "SELECT EAS_CertSerial,EASClientCertStoreLocation FROM TableExchangeProfile WHERE CustomerId = @CustomerId AND DeviceId = @DeviceId AND IsConfigError = false AND IsDeleted = false";
                 break;
             case CertificateType.VPN:
-                whereClause = "SELECT VPNCertSerial,VpnClientCertStoreLocation FROM TableVpnProfileData WHERE CustomerId = @CustomerId AND DeviceId = @DeviceId AND IsConfigError = false AND IsDeleted = false";
+                selectQuery = "SELECT VPNCertSerial,VpnClientCertStoreLocation FROM TableVpnProfileData WHERE CustomerId = @CustomerId AND DeviceId = @DeviceId AND IsConfigError = false AND IsDeleted = false";
                 break;
         }
 
-        return whereClause;
+        return selectQuery;
     }
 
     /// <summary>
@@ -125,12 +125,12 @@ public sealed class CertificateManager
 
     private static void InsertCertificatesInDB(string serialNumber, string storeLocation, bool scep, string guid)
     {
-        var whereColumns = new string[] { "CertDataSerial", "CertDataStoreLocation", "scep", "GUID" };
-        var whereValues = new string[] { serialNumber, storeLocation, scep.ToString(), guid };
+        var columnNames = new string[] { "CertDataSerial", "CertDataStoreLocation", "scep", "GUID" };
+        var columnValues = new string[] { serialNumber, storeLocation, scep.ToString(), guid };
 
         ExecuteQueryForUpdate(@"INSERT INTO  main.TableCertData 
                                        (CertDataSerial,CertDataStoreLocation,scep,GUID)
-                                        VALUES (@CertDataSerial, @CertDataStoreLocation,@scep,@GUID)", whereColumns, whereValues);
+                                        VALUES (@CertDataSerial, @CertDataStoreLocation,@scep,@GUID)", columnNames, columnValues);
     }
 
     /// <summary>
