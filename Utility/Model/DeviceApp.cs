@@ -113,17 +113,17 @@ namespace Utility.Model
         /// <returns>true, if device app properties are equal, otherwise false</returns>
         public override bool Equals(object app)
         {
-            bool status = false;
+            bool isEqual = false;
             if (app != null)
             {
                 // Anything that is not a DeviceApp, including null, returns false.
                 if (app is DeviceApp)
                 {
-                    status = Equals(app as DeviceApp);
+                    isEqual = Equals(app as DeviceApp);
                 }
             }
 
-            return status;
+            return isEqual;
         }
 
         /// <summary>

@@ -134,17 +134,17 @@ namespace Utility.Model
             {
                 // DateTime.MinValue is returned unless the cycle is 3 and DataUsageCycleDay is a
                 // date in exact yyyy-MM-dd form. A failed parse also leaves MinValue.
-                var customNoOfDays = DateTime.MinValue;
+                var dataUsageCycleDayCustom = DateTime.MinValue;
                 if (DataUsageCycleProp == 3)
                 {
                     if (!string.IsNullOrWhiteSpace(DataUsageCycleDay))
                     {
                         // The invariant culture keeps parsing independent of the machine's
                         // regional settings.
-                        DateTime.TryParseExact(DataUsageCycleDay, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out customNoOfDays);
+                        DateTime.TryParseExact(DataUsageCycleDay, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dataUsageCycleDayCustom);
                     }
                 }
-                return customNoOfDays;
+                return dataUsageCycleDayCustom;
             }
         }
         [XmlIgnore]
@@ -155,7 +155,6 @@ namespace Utility.Model
                 // The limit text is parsed with the invariant culture, so the decimal separator
                 // is a dot whatever the machine's settings. Unparsable text becomes 0 before conversion.
                 var warningLimit = 0d;
-                long warnLimit = 0;
                 if (!string.IsNullOrWhiteSpace(WarningLimit))
                 {
                     double.TryParse(WarningLimit, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out warningLimit);
@@ -170,7 +169,7 @@ namespace Utility.Model
                         return UtilityClass.ConvertToBytes(warningLimit, Enums.DataUnit.GB);
                     }
                 }
-                return warnLimit;
+                return 0;
             }
         }
         [XmlIgnore]
@@ -181,7 +180,6 @@ namespace Utility.Model
                 // Same conversion as WarningLimitProp: invariant-culture parse, with 2 as MB, 3 as
                 // GB and 0 bytes for any other type.
                 var thresholdLimit = 0d;
-                long thresLimit = 0;
                 if (!string.IsNullOrWhiteSpace(ThresholdLimit))
                 {
                     double.TryParse(ThresholdLimit, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out thresholdLimit);
@@ -194,7 +192,7 @@ namespace Utility.Model
                         return UtilityClass.ConvertToBytes(thresholdLimit, Enums.DataUnit.GB);
                     }
                 }
-                return thresLimit;
+                return 0;
             }
         }
     }
