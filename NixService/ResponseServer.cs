@@ -71,7 +71,7 @@ public sealed class ResponseServer
         }
         catch (Exception ex)
         {
-            LoggerdotNET.Logger.LogException(ex);
+            Logger.LogException(ex);
         }
     }
 }
