@@ -65,7 +65,7 @@ namespace NixService.Tests
             Assert.Empty(Recorded(guid));
             Assert.True(System.Threading.SpinWait.SpinUntil(() =>
             {
-                string text = LoggerTests.ReadShared(log).Substring((int)logLength);
+                string text = File.Exists(log) ? LoggerTests.ReadShared(log).Substring((int)logLength) : string.Empty;
                 return text.Contains("CryptographicException") && text.Contains("FormatException");
             }, 5000));
         }
